@@ -1,6 +1,5 @@
 using Command;
 using IoC;
-using Backend.Shared.Exceptions;
 using Backend.Shared.Network;
 using Backend.Shared.Network.SendMessage;
 using Backend.Shared.Model;

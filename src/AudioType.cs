@@ -1,0 +1,5 @@
+public enum AudioType {
+	PistolPop,
+	EnemyProjectileThrow,
+	CannonBossCannonFire
+}

@@ -1,0 +1,5 @@
+namespace Backend {
+	public interface IBackend {
+		void WeeklyChallengeGetRemainingTime();
+	}
+}

@@ -1,0 +1,5 @@
+namespace Backend.Shared.Model {
+	public class WeeklyChallengeTimeRemaining {
+		public long secondsRemaining;
+	}
+}

@@ -1,0 +1,7 @@
+public class CoinsModel {
+	public int coins;
+
+	public void IncreaseUserCoinAmount(int amount) {
+		coins += amount;
+	}
+}

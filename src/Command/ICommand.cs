@@ -1,0 +1,5 @@
+namespace Command {
+	public interface ICommand {
+		void Execute();
+	}
+}

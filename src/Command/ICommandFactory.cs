@@ -1,0 +1,5 @@
+namespace Command {
+	public interface ICommandFactory {
+		T Build<T>() where T : ICommand;
+	}
+}

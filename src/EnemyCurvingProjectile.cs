@@ -1,0 +1,4 @@
+public class EnemyCurvingProjectile : EnemyProjectileBase {
+	public DifficultyModel difficultyModel;
+	public TutorialModel tutorialModel;
+}

@@ -1,0 +1,4 @@
+public enum EnemyProjectileType {
+	Banana,
+	Coconut
+}

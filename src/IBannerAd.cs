@@ -1,0 +1,4 @@
+public interface IBannerAd {
+	void StartAdBanner();
+	void StopAdBanner();
+}

@@ -1,0 +1,3 @@
+public interface IPlayerProjectileFactory {
+	void Create(PlayerProjectile playerProjectile);
+}

@@ -1,0 +1,5 @@
+namespace IoC {
+	public interface IInitialize {
+		void OnInject();
+	}
+}

@@ -1,0 +1,6 @@
+using System;
+
+namespace IoC {
+	[AttributeUsage(AttributeTargets.Property)]
+	public class Inject : Attribute {}
+}

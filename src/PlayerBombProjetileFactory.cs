@@ -1,0 +1,3 @@
+public class PlayerBombProjetileFactory : PooledPlayerProjectileFactory {
+	public PlayerBombProjetileFactory() : base("PlayerBombProjectile") {}
+}

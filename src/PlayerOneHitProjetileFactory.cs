@@ -1,0 +1,3 @@
+public class PlayerOneHitProjetileFactory : PooledPlayerProjectileFactory {
+	public PlayerOneHitProjetileFactory() : base("PlayerOneHitProjectile") {}
+}

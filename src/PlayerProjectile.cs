@@ -1,0 +1,4 @@
+public class PlayerProjectile {
+	public ActorTargeted actorTargeted;
+	public PlayerProjectileType projectileType;
+}

@@ -1,0 +1,5 @@
+public enum PowerUpSingleUse {
+	AreaSkip,
+	ScoreBonus,
+	Cutlas
+}
