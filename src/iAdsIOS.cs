@@ -2,10 +2,12 @@ using IoC;
 using UnityEngine;
 
 public class IAdsIOS : IInitialize, IBannerAd {
+	private bool bannerDestroyed;
+
 	public IAdsIOS() {}
 
     /// <summary>
-    /// The banner is created once at injection and destroyed on every scene change.
+    /// The banner is created at injection, destroyed on every scene change and created again when next shown.
     /// </summary>
     public void OnInject() {
         AdBinding.createAdBanner(true);
@@ -13,6 +15,10 @@ public class IAdsIOS : IInitialize, IBannerAd {
     }
 
     public void StartAdBanner() {
+        if(bannerDestroyed) {
+            AdBinding.createAdBanner(true);
+            bannerDestroyed = false;
+        }
         AdBinding.displayAdBanner();
     }
 
@@ -22,5 +28,6 @@ public class IAdsIOS : IInitialize, IBannerAd {
 
     private void DestroyBanner() {
         AdBinding.destroyAdBanner();
+        bannerDestroyed = true;
     }
 }

@@ -1,12 +1,14 @@
-// Stand-in for the iAd plug-in's AdBinding: logs what becomes of the banner.
+// Stand-in for the iAd plug-in's AdBinding: logs what becomes of the banner; only a created banner shows.
 using UnityEngine;
 
 public static class AdBinding {
-	public static void createAdBanner(bool bannerOnBottom) { Debug.Log("Banner created"); }
+	private static bool created;
 
-	public static void displayAdBanner() { Debug.Log("Banner shown"); }
+	public static void createAdBanner(bool bannerOnBottom) { created = true; Debug.Log("Banner created"); }
 
-	public static void hideBanner() { Debug.Log("Banner hidden"); }
+	public static void displayAdBanner() { if(created) { Debug.Log("Banner shown"); } }
 
-	public static void destroyAdBanner() { Debug.Log("Banner destroyed"); }
+	public static void hideBanner() { if(created) { Debug.Log("Banner hidden"); } }
+
+	public static void destroyAdBanner() { created = false; Debug.Log("Banner destroyed"); }
 }

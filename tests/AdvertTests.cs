@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using Services.PermanentData;
 using UnityEngine;
@@ -39,7 +40,7 @@ public class AdvertTests : GameTest {
 	}
 
 	[Fact]
-	public void BannerIsCreatedAtStartShownHiddenAndDestroyed() {
+	public void BannerIsCreatedAtStartShownHiddenDestroyedAndCreatedAgain() {
 		Assert.Contains("Banner created", log.ToString());
 		Messenger.Broadcast("DISPLAY_BANNER_AD");
 		Assert.Contains("Banner shown", log.ToString());
@@ -47,6 +48,10 @@ public class AdvertTests : GameTest {
 		Assert.Contains("Banner hidden", log.ToString());
 		Messenger.Broadcast("SCENE_CHANGE");
 		Assert.Contains("Banner destroyed", log.ToString());
+
+		log.GetStringBuilder().Clear();
+		Messenger.Broadcast("DISPLAY_BANNER_AD");
+		Assert.Equal("Banner created" + Environment.NewLine + "Banner shown" + Environment.NewLine, log.ToString());
 	}
 
 	[Fact]
