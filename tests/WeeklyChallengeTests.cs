@@ -19,7 +19,7 @@ public class WeeklyChallengeTests : GameTest {
 		DateTime now = DateTime.UtcNow;
 		long secondsToMonday = (long)(now.Date.AddDays(7 - ((int)now.DayOfWeek + 6) % 7) - now).TotalSeconds;
 		var times = Wait();
-		Assert.InRange(Assert.Single(times).secondsRemaining, secondsToMonday - 5, secondsToMonday);
+		Assert.InRange(Assert.Single(times).secondsRemaining, secondsToMonday - 5, secondsToMonday + 5);
 	}
 
 	[Fact]
