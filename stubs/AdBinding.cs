@@ -8,7 +8,7 @@ public static class AdBinding {
 
 	public static void displayAdBanner() { if(created) { Debug.Log("Banner shown"); } }
 
-	public static void hideBanner() { if(created) { Debug.Log("Banner hidden"); } }
+	public static void hideBanner() { Debug.Log("Banner hidden"); }
 
 	public static void destroyAdBanner() { created = false; Debug.Log("Banner destroyed"); }
 }
