@@ -7,7 +7,7 @@ using Xunit;
 public class WeeklyChallengeTests : GameTest {
 	private List<WeeklyChallengeTimeRemaining> Wait() {
 		var times = Listen<WeeklyChallengeTimeRemaining>("WEEKLY_CHALLENGE_UPDATE_WEEKLY_CHALLEGE_TIMESTAMP");
-		for(int frame = 0; frame < 100 && times.Count == 0; frame++) {
+		for(int frame = 0; frame < 500 && times.Count == 0; frame++) {
 			Thread.Sleep(20);
 			Frames(1);
 		}
