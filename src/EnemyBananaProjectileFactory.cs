@@ -17,7 +17,7 @@ public class EnemyBananaProjectileFactory {
 		GameObject projectile = ObjectPoolModel.instance.GetObjectForType(objectPoolName, false);
 		// The pooled object must carry an EnemyCurvingProjectile, otherwise the field assignments
 		// below throw.
-		EnemyCurvingProjectile enemyCurvingProjectile = projectile.GetComponent<EnemyCurvingProjectile>() as EnemyCurvingProjectile;
+		EnemyCurvingProjectile enemyCurvingProjectile = projectile.GetComponent<EnemyCurvingProjectile>();
 		enemyCurvingProjectile.difficultyModel = difficultyModel;
 		enemyCurvingProjectile.tutorialModel = tutorialModel;
 		enemyCurvingProjectile.enemyProjectileType = EnemyProjectileType.Banana;

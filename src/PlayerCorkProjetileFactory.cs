@@ -21,7 +21,7 @@ public class PlayerCorkProjetileFactory {
 		// the muzzle.
 		projectile.transform.parent = playerModel.playerInGamePistol.transform;
 		projectile.transform.localPosition = new Vector3(-0.0406862f, -0.2481304f, -0.5727487f);
-		PlayerCorkProjectile playerCorkProjectile = projectile.GetComponent<PlayerCorkProjectile>() as PlayerCorkProjectile;
+		PlayerCorkProjectile playerCorkProjectile = projectile.GetComponent<PlayerCorkProjectile>();
 		playerCorkProjectile.playerProjectileModel = playerProjectileModel;
 		playerCorkProjectile.playerProjectile = playerProjectile;
 	    playerCorkProjectile.currentTarget = targetEnemy;

@@ -42,7 +42,7 @@ namespace IoC {
 			foreach(PropertyInfo property in target.GetType().GetProperties()) {
 				if(property.IsDefined(typeof(Inject))) { property.SetValue(target, Get(property.PropertyType)); }
 			}
-			if(target is IInitialize) { (target as IInitialize).OnInject(); }
+			if(target is IInitialize initialize) { initialize.OnInject(); }
 		}
 	}
 }

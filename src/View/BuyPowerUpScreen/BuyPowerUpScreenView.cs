@@ -51,16 +51,16 @@ namespace View.BuyPowerUpScreen {
 		}
 
 		private void SetUpLabels() {
-			titleLabel = titleText.GetComponent<UILabel>() as UILabel;
+			titleLabel = titleText.GetComponent<UILabel>();
 			titleLabel.text = presentation.GetTitle();
 
-			descriptionLabel = descriptionText.GetComponent<UILabel>() as UILabel;
+			descriptionLabel = descriptionText.GetComponent<UILabel>();
 			descriptionLabel.text = presentation.GetDescription();
 
-			amountLabel = amountText.GetComponent<UILabel>() as UILabel;
+			amountLabel = amountText.GetComponent<UILabel>();
 			amountLabel.text = presentation.GetAmountValue().ToString();
 			
-			costLabel = costText.GetComponent<UILabel>() as UILabel;
+			costLabel = costText.GetComponent<UILabel>();
 			costLabel.text = presentation.GetCost().ToString();
 		}
 
@@ -69,7 +69,7 @@ namespace View.BuyPowerUpScreen {
 		/// </summary>
 		private void SetUpAmount() {
 		    int amount = presentation.GetAmountValue();
-			amountLabel = amountText.GetComponent<UILabel>() as UILabel;
+			amountLabel = amountText.GetComponent<UILabel>();
             amountLabel.text = amount.ToString();
 		}
 
