@@ -41,21 +41,13 @@ public abstract class AbstractCannonBossProjectileFactory {
 	/// Returns the position unchanged.
 	/// </summary>
 	protected Vector3 StartPositionProjectile(Vector3 position) {
-		Vector3 projectilePosition = position;
-		float y = projectilePosition.y;
-		float z = projectilePosition.z;
-		
-		return new Vector3(projectilePosition.x, y, z);
+		return new Vector3(position.x, position.y, position.z);
 	}
 
 	/// <summary>
 	/// Example: an enemy at (1, 2, 3) gives an end point of (1, 2, 2.6).
 	/// </summary>
 	protected Vector3 EndPositionProjectile(Vector3 position) {
-		Vector3 projectilePosition = position;
-		float y = projectilePosition.y;
-		float z = projectilePosition.z - 0.4f;
-		
-		return new Vector3(projectilePosition.x, y, z);
+		return new Vector3(position.x, position.y, position.z - 0.4f);
 	}
 }
