@@ -28,12 +28,12 @@ public abstract class AbstractCannonBossProjectileFactory {
 		HOTween.To(projectile.transform, 0.2f, tweenParms);
 	}
 
-	private void ProjectileDelay(EnemyProjectileBase coconutProjectile, Vector3 position) {
+	private void ProjectileDelay(EnemyProjectileBase enemyProjectile, Vector3 position) {
 		// A projectile destroyed during the slide gets no sound, smoke or Init.
-		if(!coconutProjectile.destroyed) {
+		if(!enemyProjectile.destroyed) {
 			Messenger.Broadcast("PLAY_AUDIO", AudioType.CannonBossCannonFire);
 			Messenger.Broadcast<EffectType, Vector3>("PLAY_EFFECT", EffectType.CannonSmoke, position);
-			coconutProjectile.Init();
+			enemyProjectile.Init();
 		}
 	}
 

@@ -16,10 +16,10 @@ public class AdvertController : IInitialize {
 	/// instance serves every broadcast of that name for the life of the game.
 	/// </summary>
 	private void BuildCommands() {
-		ICommand chartBoostCommands = commandFactory.Build<ChartBoostCommand>();
+		ICommand chartBoostCommand = commandFactory.Build<ChartBoostCommand>();
 		// The message name is spelt "INTERSTITAL", and broadcasters must use this exact spelling
 		// or nothing will listen.
-		Messenger.AddListener("INTERSTITAL", new Callback(chartBoostCommands.Execute));
+		Messenger.AddListener("INTERSTITAL", new Callback(chartBoostCommand.Execute));
 
 		ICommand watchVideoCommand = commandFactory.Build<WatchVideoCommand>();
 		Messenger.AddListener("WATCH_VIDEO", new Callback(watchVideoCommand.Execute));
