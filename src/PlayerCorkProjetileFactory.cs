@@ -25,7 +25,6 @@ public class PlayerCorkProjetileFactory {
 		playerCorkProjectile.playerProjectileModel = playerProjectileModel;
 		playerCorkProjectile.playerProjectile = playerProjectile;
 	    playerCorkProjectile.currentTarget = targetEnemy;
-	    playerCorkProjectile.playerProjectile = playerProjectile;
 		playerCorkProjectile.objectPoolName = "PlayerCorkProjectile";
 		// Init runs after the target and projectile data are set, and endPosition is read only
 		// after Init.
