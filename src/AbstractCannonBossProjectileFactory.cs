@@ -41,7 +41,7 @@ public abstract class AbstractCannonBossProjectileFactory {
 	/// Returns the position unchanged.
 	/// </summary>
 	protected Vector3 StartPositionProjectile(Vector3 position) {
-		return new Vector3(position.x, position.y, position.z);
+		return position;
 	}
 
 	/// <summary>
